@@ -35,11 +35,12 @@ namespace IT_DGMFDNF
 
 				// Baud rate, parity, data bits and stop bits are fixed here, not taken from
 				// configuration.
-				port = new System.IO.Ports.SerialPort(Porta, 115200, System.IO.Ports.Parity.Even, 8, System.IO.Ports.StopBits.One);
-
-				port.Open();
-				port.Write(buffer, 0, buffer.Length);
-				port.Close();
+				using (port = new System.IO.Ports.SerialPort(Porta, 115200, System.IO.Ports.Parity.Even, 8, System.IO.Ports.StopBits.One))
+				{
+					port.Open();
+					port.Write(buffer, 0, buffer.Length);
+					port.Close();
+				}
 				return true;
 			}
 			catch
