@@ -14,9 +14,8 @@ namespace IT_DGMFDNF
 		{
 			try
 			{
-				byte[] buffer;
 				System.IO.Ports.SerialPort port;
-				byte[] num = new byte[]
+				byte[] buffer = new byte[]
 				{
 					Convert.ToByte(27),
 					Convert.ToByte(112),
@@ -24,7 +23,6 @@ namespace IT_DGMFDNF
 					Convert.ToByte(50),
 					Convert.ToByte(50)
 				};
-				buffer = num;
 
 				// With no port configured, this reports failure before any serial port is created
 				// or opened.
